@@ -79,6 +79,7 @@ public class GUI_Pause : MonoBehaviour
 			print("Close Button Pressed");
 			gameObject.SetActive(false);
 			Time.timeScale = 1;
+			JControlledCar.ispaused = false;
 					// The volume is taken from the button texture, not from Mute.
 					if(Btn_Sound.guiTexture.texture == Sound_OffTex)
 					{

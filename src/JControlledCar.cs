@@ -160,6 +160,15 @@ public class JControlledCar : JCar
 
 		blast=GameObject.Find("Blast Prefab");
 
+		// The falling stones are looked up while active, like the panels, and hidden until a
+		// stonehitter trigger drops them.
+		fallingston=GameObject.Find("fallingston");
+		fallingston1=GameObject.Find("fallingston1");
+		fallingston2=GameObject.Find("fallingston2");
+		fallingston.SetActive(false);
+		fallingston1.SetActive(false);
+		fallingston2.SetActive(false);
+
 		pausesymbol.gameObject.SetActive(false);
 
 	}
@@ -203,7 +212,7 @@ public class JControlledCar : JCar
 		driverrotation=transform.rotation;
 		isaccelarate=multitouch.accelG;
 		isbrake=multitouch.deAccelG;
-		steeringangle=steerworking.wheelAngle;
+		steeringangle=steering.angle;
 		isreverse=changetexture.swipegear;
 		ispark=changetexture.park;
 		// timeseconds holds the negated remaining seconds.
@@ -523,12 +532,12 @@ public class gameEnum:MonoBehaviour
 {
 	public static string Score = "Score";
 	public static string LevelsUnlocked="00";	
-	public static string Truck2UnLocked="FALSE";	
-	public static string Truck3UnLocked="FALSE";	
-	public static string Truck4UnLocked="FALSE";	
-	public static string Truck5UnLocked="FALSE";
-	public static string Truck6UnLocked="FALSE";
-	public static string Truck7UnLocked="FALSE";
+	public static string Truck2UnLocked="Truck2UnLocked";	
+	public static string Truck3UnLocked="Truck3UnLocked";	
+	public static string Truck4UnLocked="Truck4UnLocked";	
+	public static string Truck5UnLocked="Truck5UnLocked";
+	public static string Truck6UnLocked="Truck6UnLocked";
+	public static string Truck7UnLocked="Truck7UnLocked";
 
 	public static string NoAds="NoAds";
 	public static string gplusclicked="gplus";

@@ -143,7 +143,7 @@ public class Levelcomplete : MonoBehaviour
 
 		// Medal bands: under 30 s Gold (500 + 500), 30 to 120 s Silver (200 + 200), over 120 s
 		// Bronze (100 + 100). Goods add 100 each.
-		if (_totalSecs > 30 && _totalSecs < 120) {
+		if (_totalSecs >= 30 && _totalSecs <= 120) {
 			draw2Stars = true;
 			levelscore = 200;
 			timebonus = 200;

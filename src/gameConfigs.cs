@@ -14,6 +14,7 @@ public class gameConfigs : MonoBehaviour
 	
 	
 	public static gameConfigs mee ;
+	GameObject menuImg;
 	
 	
 	

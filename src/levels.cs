@@ -8,12 +8,13 @@ public class levels : MonoBehaviour {
 	
 
 	/// <summary>
-	/// Never assigned here, so it stays 0 and only level one loads unless another script sets it.
+	/// The saved LevelsUnlocked, read when the grid starts.
 	/// </summary>
 	private int levelcompletecheck1;
 
 	// Use this for initialization
 	void Start () {
+		levelcompletecheck1 = PlayerPrefs.GetInt(gameEnum.LevelsUnlocked);
 
 	
 	}

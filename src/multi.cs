@@ -66,6 +66,7 @@ public class multi : MonoBehaviour
 				
 
 				if(touch.phase == TouchPhase.Moved && rotating == true) {
+						guiMouse = new Vector2(touch.position.x, Screen.height - touch.position.y);
 						Vector2 delta = guiMouse - pivot;
 						angle = (Mathf.Atan2(delta.y, delta.x) - initialMouseAngle) * Mathf.Rad2Deg;
 						print("value of angle" + angle);
