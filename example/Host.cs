@@ -102,6 +102,7 @@ public class Host
 		foreach (GUITexture g in Showing())
 			Say("  gui " + g.name + " " + g.GetScreenRect() + " texture " + (g.texture ? g.texture.name : "none") + " alpha " + g.color.a.ToString("0.##"));
 		foreach (var d in GUI.drawn) Say("  " + d.kind + " \"" + d.text + "\" " + d.rect);
+		foreach (GameObject body in Engine.objects.Where(o => o.activeInHierarchy && o.rigidbody)) Say("  body " + body.name + " at " + body.transform.position);
 	}
 
 	/// <summary>"look NAME": the object and each component's fields and properties, static ones included; or a class's statics.</summary>

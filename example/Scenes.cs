@@ -79,7 +79,7 @@ static class Scenes
 			Menu GUI_MenuScript",
 		["Loading"] = @"
 			Main+Camera Camera
-			Image gui=1280,800 FullScreen
+			Image gui=640,400 FullScreen
 			Loader Loading",
 		["levelcomplete"] = @"
 			Main+Camera Camera
@@ -185,7 +185,6 @@ static class Scenes
 		Btn_Home in=PauseScreen at=.55,.3 gui=104,102
 		Btn_Reply in=PauseScreen at=.7,.3 gui=104,102
 		Btn_Close in=PauseScreen at=.84,.72 gui=72,72
-		helpPop at=.3,.3 gui=500,300
 		Controls multitouch
 		NewPlayareabtns
 		GDrivee in=NewPlayareabtns at=.88,.05 gui=91,178
@@ -206,10 +205,11 @@ static class Scenes
 		Cube3 trigger
 		Trucks selectedBikeData";
 
-	/// <summary>A level scene: the level's objects and one truck for each name the game gives a truck, all hidden until chosen.</summary>
-	static string Level()
+	/// <summary>A level scene: the level's objects (level 1's help too) and one truck for each name the game gives a truck, all hidden until chosen.</summary>
+	static string Level(int n)
 	{
 		StringBuilder level = new StringBuilder(LevelTable);
+		if (n == 1) level.Append("\nhelpPop at=.3,.3 gui=500,300");
 		foreach (string truck in new[] { "truck1", "truck2", "truck3", "truck3+1", "truck4", "truck5" })
 		{
 			level.Append($"\n{truck} in=Trucks off JControlledCar Rigidbody\nDriverposition in={truck} at=0,2,0");
@@ -225,7 +225,7 @@ static class Scenes
 
 	public static void BuildPersistent() => Make(Persistent);
 	public static void Build(string scene) =>
-		Make(scene.StartsWith("LEVEL") ? Level() : scene == "MenuScene" ? Table[scene] + LevelButtons() : Table[scene]);
+		Make(scene.StartsWith("LEVEL") ? Level(int.Parse(scene.Substring(5))) : scene == "MenuScene" ? Table[scene] + LevelButtons() : Table[scene]);
 
 	static void Make(string table)
 	{
@@ -290,7 +290,7 @@ static class Scenes
 	/// <summary>The object of that name (or its component of the type), else a blank placeholder for art and styles.</summary>
 	static object Resolve(Type type, string name, Dictionary<string, GameObject> made)
 	{
-		if (made.TryGetValue(name, out GameObject o))
+		if (made.TryGetValue(name, out GameObject o) && (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)))
 			return type == typeof(GameObject) ? o : o.components.FirstOrDefault(type.IsInstanceOfType);
 		if (type == typeof(Texture) || type == typeof(Texture2D) || type == typeof(Font))
 		{

@@ -205,7 +205,7 @@ namespace UnityEngine
 		static readonly List<Timer> timers = new List<Timer>();
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
-		/// <summary>Forgets every object, timer, saved pref and input, as a fresh start of the game.</summary>
+		/// <summary>Forgets every object, timer, saved pref, input and plug-in listener, as a fresh start of the game.</summary>
 		public static void Reset()
 		{
 			objects.Clear();
@@ -215,6 +215,9 @@ namespace UnityEngine
 			GUI.drawn.Clear();
 			PlayGameServices.signedIn = false;
 			GoogleIAB.owned.Clear();
+			foreach (Type t in new[] { typeof(AdMobAndroidManager), typeof(ChartboostAndroidManager), typeof(GPGManager), typeof(GoogleIABManager) })
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+					f.SetValue(null, null);
 			Time.time = Time.deltaTime = realTime = 0;
 			Time.timeScale = AudioListener.volume = 1;
 			Application.loadedLevelName = "";
