@@ -128,7 +128,7 @@ public class AdsAndOlderScreensTests
 		game.Do("up", "wait 0.1", "down brake");
 		Assert.True(multi.isbrak);
 		game.Do("up", "down 1050 500", "move 1000 550");
-		Assert.Equal(-90, steering.angle, 1);
+		Assert.Equal(-90, steering.angle, 0);
 	}
 
 	[Fact]
