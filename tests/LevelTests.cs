@@ -45,7 +45,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void KeysChangeTheDrivenWheelsTheGearboxAndTheGear()
+	public void KeysChangeTheDrivenWheelsTheGearboxAndTheGearAndManualDriveInputBrakes()
 	{
 		Game game = new Game("LEVEL1").Do("tap startBtn", "key t", "keydown up", "wait 0.2");
 		Assert.NotEqual(0, Wheel("FL").motorTorque);
@@ -55,8 +55,10 @@ public class LevelTests
 		game.Do("keyup up", "key g", "key page up", "key page up");
 		Assert.False(truck.automatic);
 		Assert.Equal(gear + 2, truck.CurrentGear);
-		game.Do("key page down");
+		game.Do("key page down", "keydown up", "wait 0.1");
 		Assert.Equal(gear + 1, truck.CurrentGear);
+		Assert.True(Wheel("FL").brakeTorque > 0 && Wheel("RR").brakeTorque > 0);
+		Assert.Equal(0, Wheel("FL").motorTorque);
 	}
 
 	[Fact]
