@@ -105,7 +105,6 @@ namespace UnityEngine
 		public GUITexture guiTexture => gameObject.guiTexture;
 		public Rigidbody rigidbody => gameObject.rigidbody;
 		public AudioSource audio => gameObject.audio;
-		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 		public T[] GetComponentsInChildren<T>() where T : Component =>
 			new[] { gameObject.GetComponent<T>() }.Where(c => c != null)
 				.Concat(transform.children.SelectMany(t => t.GetComponentsInChildren<T>())).ToArray();
@@ -389,16 +388,14 @@ namespace UnityEngine
 		public static void LogError(object message) => Engine.Out.WriteLine("[error] " + message);
 	}
 
-	/// <summary>Saved data: one int, float or string per key; asking for another type gives the default.</summary>
+	/// <summary>Saved data: one int or string per key; asking for the other type gives the default.</summary>
 	public static class PlayerPrefs
 	{
 		internal static readonly SortedDictionary<string, object> values = new SortedDictionary<string, object>();
 		static T Get<T>(string key, T d) => values.TryGetValue(key, out object v) && v is T t ? t : d;
 		public static int GetInt(string key, int d = 0) => Get(key, d);
-		public static float GetFloat(string key, float d = 0) => Get(key, d);
 		public static string GetString(string key, string d = "") => Get(key, d);
 		public static void SetInt(string key, int v) => values[key] = v;
-		public static void SetFloat(string key, float v) => values[key] = v;
 		public static void SetString(string key, string v) => values[key] = v;
 		public static bool HasKey(string key) => values.ContainsKey(key);
 	}

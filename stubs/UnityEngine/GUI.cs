@@ -90,7 +90,6 @@ namespace UnityEngine
 	{
 		public Vector2 position;
 		public TouchPhase phase;
-		public int fingerId;
 	}
 
 	public enum KeyCode { UpArrow, DownArrow, Escape }
