@@ -139,7 +139,7 @@ namespace UnityEngine
 
 	public class Transform : Component, IEnumerable
 	{
-		Transform up_;
+		Transform parentTransform;
 		internal readonly List<Transform> children = new List<Transform>();
 		public Vector3 localPosition;
 		public Quaternion localRotation = Quaternion.identity;
@@ -147,7 +147,7 @@ namespace UnityEngine
 
 		public Transform parent
 		{
-			get => up_;
+			get => parentTransform;
 			set => SetParent(value, true);
 		}
 
@@ -155,31 +155,31 @@ namespace UnityEngine
 		{
 			Vector3 p = position;
 			Quaternion r = rotation;
-			up_?.children.Remove(this);
-			up_ = value;
+			parentTransform?.children.Remove(this);
+			parentTransform = value;
 			value?.children.Add(this);
 			if (!worldPositionStays) return;
 			position = p;
 			rotation = r;
 		}
 
-		public Vector3 lossyScale => up_ is null ? localScale : Vector3.Scale(up_.lossyScale, localScale);
+		public Vector3 lossyScale => parentTransform is null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale);
 
 		public Vector3 position
 		{
-			get => up_ is null ? localPosition : up_.TransformPoint(localPosition);
+			get => parentTransform is null ? localPosition : parentTransform.TransformPoint(localPosition);
 			set
 			{
-				if (up_ is null) { localPosition = value; return; }
-				Vector3 l = Quaternion.Inverse(up_.rotation) * (value - up_.position), s = up_.lossyScale;
+				if (parentTransform is null) { localPosition = value; return; }
+				Vector3 l = Quaternion.Inverse(parentTransform.rotation) * (value - parentTransform.position), s = parentTransform.lossyScale;
 				localPosition = new Vector3(s.x == 0 ? 0 : l.x / s.x, s.y == 0 ? 0 : l.y / s.y, s.z == 0 ? 0 : l.z / s.z);
 			}
 		}
 
 		public Quaternion rotation
 		{
-			get => up_ is null ? localRotation : up_.rotation * localRotation;
-			set => localRotation = up_ is null ? value : Quaternion.Inverse(up_.rotation) * value;
+			get => parentTransform is null ? localRotation : parentTransform.rotation * localRotation;
+			set => localRotation = parentTransform is null ? value : Quaternion.Inverse(parentTransform.rotation) * value;
 		}
 
 		public Vector3 up => rotation * Vector3.up;
