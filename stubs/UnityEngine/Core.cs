@@ -477,12 +477,11 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public static Camera main => Engine.objects.Where(o => o.activeInHierarchy).Select(o => o.GetComponent<Camera>()).FirstOrDefault(c => c && c.enabled);
-		public Ray ScreenPointToRay(Vector3 p) => new Ray { origin = transform.position, direction = transform.rotation * new Vector3(0, 0, 1), screenPoint = p, fromScreen = true };
+		public Ray ScreenPointToRay(Vector3 p) => new Ray { screenPoint = p, fromScreen = true };
 	}
 
 	public struct Ray
 	{
-		public Vector3 origin, direction;
 		internal Vector2 screenPoint;
 		internal bool fromScreen;
 	}

@@ -80,7 +80,6 @@ namespace UnityEngine
 		public static void RotateAroundPivot(float angle, Vector2 pivot)
 		{
 			GUI.matrix.rotation += angle;
-			GUI.matrix.pivot = pivot;
 		}
 	}
 

@@ -112,10 +112,9 @@ namespace UnityEngine
 		public override string ToString() => $"RGBA({r:0.###}, {g:0.###}, {b:0.###}, {a:0.###})";
 	}
 
-	/// <summary>The GUI transform; the game only saves it, rotates it about a pivot and restores it.</summary>
+	/// <summary>The GUI transform; the game only saves it, rotates it about a pivot and restores it, so it keeps the angle.</summary>
 	public struct Matrix4x4
 	{
 		public float rotation;
-		public Vector2 pivot;
 	}
 }
