@@ -193,7 +193,7 @@ GuiTextureSizer(Panel_NoAds, 911, 466);
 		GuiTextureSizer(TruckLock, 67, 76);
 		TruckLock.gameObject.SetActive(false);
 		//Set Levels
-		for(int i=0;i<PlayerPrefs.GetInt(gameEnum.LevelsUnlocked);i++)
+		for(int i=0;i<PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) && i<Locks.Length;i++)
 		{
 			Locks[i].gameObject.SetActive(false);
 		}

@@ -34,7 +34,10 @@ public class GUI_Pause : MonoBehaviour
 		GuiTextureSizer(Btn_Mg,104f,102f);
 		GuiTextureSizer(Btn_Home,104,102f);		
 		GuiTextureSizer(Btn_Reply,104f,102f);
-		
+	}
+
+	void Awake ()
+	{
 		// Only a volume of exactly 0 or 1 picks a texture. Any other value keeps the texture set
 		// in the editor.
 		if(AudioListener.volume == 0)

@@ -80,7 +80,6 @@ public class SelectCar : MonoBehaviour
 			if (Physics.Raycast (ray, out hit, 7)) {
 				if (hit.transform.name == "nxt" && clickCount < 7) {
 					clickCount++;
-					clickCount=1;
 					iTween.MoveTo (Bikes, iTween.Hash ("x", clickCount * -increase, "time", 0.5f));
 					if (Bikes.transform.position.x > -300) {
 						}
@@ -90,7 +89,7 @@ public class SelectCar : MonoBehaviour
 						if (clickCount < 1) {
 							iTween.MoveTo (Bikes, iTween.Hash ("x", clickCount*increase, "time", .1));
 						} else {
-								iTween.MoveTo (Bikes, iTween.Hash ("x", Bikes.transform.position.x - increase, "time", 0.1));
+								iTween.MoveTo (Bikes, iTween.Hash ("x", Bikes.transform.position.x + increase, "time", 0.1));
 								
 						}
 					} 

@@ -114,7 +114,7 @@ public class multi : MonoBehaviour
 										Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(i).position);
 										if (Physics.Raycast(ray, out hit))
 										{
-												if (GameObject.Find("Drive"))
+												if (hit.collider.name == "Drive")
 												{
 														if (Input.GetTouch(i).phase == TouchPhase.Began)
 														{

@@ -95,11 +95,11 @@ public class AdsAndOlderScreensTests
 	[Fact]
 	public void ShowroomNextMovesTheVehiclesAndHomeAndStoreLoadTheirScenes()
 	{
-		Game game = new Game("SelectCar").Do("wait 1", "tap 1155 325", "wait 1");
-		Assert.Equal(-30, Game.Obj("Bikes").transform.position.x);
+		Game game = new Game("SelectCar").Do("wait 1", "tap nxt", "wait 1", "tap nxt", "wait 1");
+		Assert.Equal(-60, Game.Obj("Bikes").transform.position.x);
 		Assert.True(Game.OnScreen("home") && Game.OnScreen("storebtn"));
-		game.Do("tap 181 325", "wait 1");
-		Assert.Equal(0, Game.Obj("Bikes").transform.position.x);
+		game.Do("tap prev", "wait 1");
+		Assert.Equal(-30, Game.Obj("Bikes").transform.position.x);
 		game.Do("tap storebtn", "wait 0.1");
 		Assert.Equal("Store", game.Scene);
 		new Game("SelectCar").Do("wait 1", "tap home", "wait 0.1");
@@ -127,6 +127,7 @@ public class AdsAndOlderScreensTests
 		Assert.True(multi.isacc);
 		game.Do("up", "wait 0.1", "down brake");
 		Assert.True(multi.isbrak);
+		Assert.False(multi.isacc);
 		game.Do("up", "down 1050 500", "move 1000 550");
 		Assert.Equal(-90, steering.angle, 0);
 	}

@@ -42,6 +42,12 @@ public class LevelTests
 		Assert.True(changetexture.swipegear);
 		Assert.Equal("reverseTex", Game.Obj("Gear").guiTexture.texture.name);
 		Assert.True(forward * Wheel("RL").motorTorque < 0);
+		JControlledCar truck = Game.Obj("truck1").GetComponent<JControlledCar>();
+		game.Do("wait 3");
+		Assert.True(truck.CurrentGear >= 2 && truck.MotorRPM > 0);
+		int top = truck.CurrentGear;
+		game.Do("keyup up", "wait 4");
+		Assert.True(truck.CurrentGear < top);
 	}
 
 	[Fact]
@@ -156,6 +162,7 @@ public class LevelTests
 		Assert.Equal(1, JControlledCar.camview);
 		game.Do("tap Btn_Close", "wait 0.1", "tap camsymbol");
 		Assert.Equal(1, Time.timeScale);
+		Assert.Equal(1, AudioListener.volume);
 		Assert.False(Game.Obj("PauseScreen").activeSelf);
 		Assert.Equal(3, JControlledCar.camview);
 	}
@@ -186,15 +193,17 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void WheelHangsBelowItsColliderAndSpinsAndSteersWithIt()
+	public void WheelHangsBelowItsColliderSteersWithItAndTheDrivenWheelSpins()
 	{
 		Game game = new Game("LEVEL1").Do("tap startBtn");
 		WheelCollider front = Wheel("FL");
 		Assert.Equal(front.transform.position - new Vector3(0, front.suspensionDistance, 0), Game.Obj("truck1_wheelFL").transform.position);
 		game.Do("down 200 240", "move 150 300");
 		Assert.Equal(Quaternion.Euler(0, front.steerAngle, 0).ToString(), Game.Obj("truck1_wheelFL").transform.rotation.ToString());
-		front.rpm = 60;
-		game.Do("wait 0.5");
-		Assert.Equal(Quaternion.Euler(180, front.steerAngle, 0).ToString(), Game.Obj("truck1_wheelFL").transform.rotation.ToString());
+		game.Do("keydown up", "wait 0.5");
+		Quaternion back = Game.Obj("truck1_wheelRL").transform.rotation;
+		game.Do("wait 0.1");
+		Assert.NotEqual(back.ToString(), Game.Obj("truck1_wheelRL").transform.rotation.ToString());
+		Assert.Equal(Quaternion.Euler(0, front.steerAngle, 0).ToString(), Game.Obj("truck1_wheelFL").transform.rotation.ToString());
 	}
 }

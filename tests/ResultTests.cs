@@ -59,6 +59,8 @@ public class ResultTests
 		game.Do("tap Btn_Play", "wait 0.1");
 		Assert.Contains("[scene] Loading loaded", game.Printed);
 		Assert.Equal("MenuScene", game.Scene);
+		Assert.DoesNotContain("[error]", game.Printed);
+		Assert.Equal(1, GUI_MenuScript.showedtimes);
 	}
 
 	[Fact]

@@ -248,6 +248,8 @@ namespace UnityEngine
 			Time.time += Time.deltaTime;
 			foreach (MonoBehaviour mb in Live())
 				if (!mb.started && Live(mb)) { mb.started = true; Call(mb, "Start"); }
+			foreach (WheelCollider wheel in objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<WheelCollider>()).ToList())
+				wheel.Step(Time.deltaTime);
 			foreach (MonoBehaviour mb in Live())
 				if (mb.started && Live(mb)) Call(mb, "Update");
 			foreach (Timer t in timers.ToList())
@@ -466,6 +468,14 @@ namespace UnityEngine
 	{
 		public float motorTorque, brakeTorque, steerAngle, rpm, radius = 0.5f, suspensionDistance = 0.3f;
 		public Vector3 center;
+
+		/// <summary>A physics step's plain rule, as there is no physics world: rpm moves toward a quarter of the motor
+		/// torque, faster for more torque; brake torque pulls it toward 0; with neither it slows gently.</summary>
+		internal void Step(float dt)
+		{
+			float target = brakeTorque > 0 ? 0 : motorTorque / 4, change = (Math.Abs(motorTorque) + brakeTorque + 50) * dt;
+			rpm = Math.Abs(target - rpm) <= change ? target : rpm + Math.Sign(target - rpm) * change;
+		}
 	}
 
 	public class Collision
