@@ -201,6 +201,7 @@ GuiTextureSizer(Panel_NoAds, 911, 466);
 		if(AudioListener.volume==0)
 		{
 			Btn_Sound_Set.guiTexture.texture = Sound_OffTex;
+			Mute=true;
 		}
 		if(AudioListener.volume==1)
 		{
@@ -606,7 +607,7 @@ GuiTextureSizer(Panel_NoAds, 911, 466);
 			{
 				if (LevelSel[i].GetScreenRect().Contains(position))
 				{
-					if(i==0)
+					if(i==0 && Is_LevelNumbers[0])
 					{
 					print("LevelNumbers -1- Is released");
 			Sound_Btn.audio.Play();

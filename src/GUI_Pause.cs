@@ -45,6 +45,7 @@ public class GUI_Pause : MonoBehaviour
 
 
 			Btn_Sound.guiTexture.texture = Sound_OffTex;
+			Mute = true;
 		}
 		if(AudioListener.volume == 1)
 		{

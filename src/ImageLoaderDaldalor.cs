@@ -97,7 +97,8 @@ public class ImageLoaderDaldalor : MonoBehaviour
 			Invoke("LoadMenu",4f);
 			countLoad=1;
 		}	
-		if (Input.GetMouseButtonUp(0))
+		// A release on the close button is left to OnGUI; its rect is counted from the bottom here.
+		if (Input.GetMouseButtonUp(0) && !new Rect(Screen.width - 110, Screen.height - 60, 50, 50).Contains(Input.mousePosition))
 		{		
 
 			MovementControl(Input.mousePosition);

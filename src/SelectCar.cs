@@ -67,6 +67,8 @@ public class SelectCar : MonoBehaviour
 						guiControl.buttoncalculations (title.gameObject.guiTexture.pixelInset.width, title.gameObject.guiTexture.pixelInset.height, 1280, 480);
 						title.pixelInset = new Rect (0, 0, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
 						iTween.MoveTo (title.gameObject, iTween.Hash ("z", _titlepos.z, "x", _titlepos.x, "y", _titlepos.y, "time", .5, "delay", 0, "easetype", "easeOutQuint"));
+		// The row shows the kept slot.
+		Bikes.transform.position = new Vector3 (clickCount * -increase, Bikes.transform.position.y, Bikes.transform.position.z);
 
 	}
 
@@ -78,18 +80,18 @@ public class SelectCar : MonoBehaviour
 			ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 			// Only colliders within 7 units of the camera count as arrow hits.
 			if (Physics.Raycast (ray, out hit, 7)) {
-				if (hit.transform.name == "nxt" && clickCount < 7) {
+				if (hit.transform.name == "nxt" && clickCount < totalBikes - 1) {
 					clickCount++;
 					iTween.MoveTo (Bikes, iTween.Hash ("x", clickCount * -increase, "time", 0.5f));
 					if (Bikes.transform.position.x > -300) {
 						}
 					} 
-				if (hit.transform.name == "prev") {
+				if (hit.transform.name == "prev" && clickCount > 0) {
 						clickCount--;
 						if (clickCount < 1) {
 							iTween.MoveTo (Bikes, iTween.Hash ("x", clickCount*increase, "time", .1));
 						} else {
-								iTween.MoveTo (Bikes, iTween.Hash ("x", Bikes.transform.position.x + increase, "time", 0.1));
+								iTween.MoveTo (Bikes, iTween.Hash ("x", clickCount * -increase, "time", 0.1));
 								
 						}
 					} 
@@ -142,12 +144,11 @@ public class SelectCar : MonoBehaviour
 								
 						} 
 						clickCount--;
-						// Slot 0 uses an absolute target; other slots move relative to the current
-						// position, which may still be mid-tween.
+						// Absolute targets, so a press during a running tween still ends on a slot.
 						if (clickCount < 1) {
 								iTween.MoveTo (Bikes, iTween.Hash ("x", clickCount * increase, "time", .5));
 						} else {
-				iTween.MoveTo (Bikes, iTween.Hash ("x", Bikes.transform.position.x + increase, "time", 0.5f));
+				iTween.MoveTo (Bikes, iTween.Hash ("x", clickCount * -increase, "time", 0.5f));
 						}
 		}
 		}

@@ -23,7 +23,7 @@ public class gameConfigs : MonoBehaviour
 	/// Time.time above 0 passes.
 	/// </summary>
 	public static float adshowenAt = -120;
-	public static string APP_ID = "com.daldalor.asphaltneon"; 	
+	public static string APP_ID = "com.daldalor.hilltransporter3d"; 	
 		
 	//pushwoosh 
 	private static AndroidJavaObject pushwoosh;
@@ -169,7 +169,7 @@ public class gameConfigs : MonoBehaviour
 		// The store opens once until resetAll clears the flag.
 		if(!rateClcikedOnce)
 		{	
-			Application.OpenURL("market://details?id=com.daldalor.zombiesareback");		
+			Application.OpenURL("market://details?id=" + APP_ID);		
 			rateClcikedOnce = true;
 		}
 		
@@ -179,7 +179,7 @@ public class gameConfigs : MonoBehaviour
 	{
 		if(!buyProClcikedOnce)
 		{		
-			Application.OpenURL("market://details?id=com.daldalor.zombiesareback");		
+			Application.OpenURL("market://details?id=" + APP_ID);		
 			buyProClcikedOnce = true;	
 		}	
 	}

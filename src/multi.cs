@@ -15,6 +15,7 @@ public class multi : MonoBehaviour
 		bool rotating;
 		float initialMouseAngle;
 		bool istouch;
+		int wheelFinger;
 
 
 		Vector2 pos = new Vector2(0f, 0f);
@@ -52,7 +53,8 @@ public class multi : MonoBehaviour
 				{
 						if (guiTexture.GetScreenRect().Contains(touch.position))
 						{
-							Vector2 position = Input.GetTouch(0).position;
+							Vector2 position = touch.position;
+								wheelFinger = touch.fingerId;
 								// Touch y counts from the bottom, GUI y from the top.
 								position.y = Screen.height - position.y;
 
@@ -65,19 +67,20 @@ public class multi : MonoBehaviour
 				}
 				
 
-				if(touch.phase == TouchPhase.Moved && rotating == true) {
+				if(touch.phase == TouchPhase.Moved && rotating == true && touch.fingerId == wheelFinger) {
 						guiMouse = new Vector2(touch.position.x, Screen.height - touch.position.y);
 						Vector2 delta = guiMouse - pivot;
 						angle = (Mathf.Atan2(delta.y, delta.x) - initialMouseAngle) * Mathf.Rad2Deg;
 						print("value of angle" + angle);
 				}
 
-				if(touch.phase == TouchPhase.Ended)
+				if(touch.phase == TouchPhase.Ended && touch.fingerId == wheelFinger)
 						
 				{
 						float ang=0.1f;
 						angle=ang;
 						rotating = false;
+				}
 				}
 
 				// The matrix is restored so the rotation applies to the wheel texture only.
@@ -87,7 +90,6 @@ public class multi : MonoBehaviour
 						GUI.DrawTexture(rect, texture);
 
 				GUI.matrix = oldMatrix;
-				}
 
 		}
 

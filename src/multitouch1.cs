@@ -37,15 +37,16 @@ public class multitouch1 : MonoBehaviour
 			deAccelG = true; 
 			print ("deaccelaration");
 		}
-		// Flips on every frame the button is held, so the final state depends on how many frames
-		// the press lasts.
+		// Flips once a press: only on the first contact after a frame with no finger on the button.
 		if (Ggear.GetScreenRect ().Contains (position)) {
-						if (gearG == false) { 
+						if (gearG == false && Released) { 
 							gearG = true; 
 				}
-				else if (gearG == true) { 
+				else if (gearG == true && Released) { 
 							gearG = false; 
 				}
+				Released = false;
+				BTouchCount++;
 		}
 		if (rect.Contains (position)) {
 			steertouch = true;
@@ -92,6 +93,7 @@ public class multitouch1 : MonoBehaviour
 		print ("value of gear" + gearG);
 		accelG = false;
 		deAccelG = false;
+		BTouchCount = 0;
 		// Needed so drive and brake can be pressed together.
 		Input.multiTouchEnabled = true;
 		for (int i = 0  ; i < Input.touchCount; i++) {
@@ -101,6 +103,7 @@ public class multitouch1 : MonoBehaviour
 				if (Input.GetMouseButton (0)) {
 						MovementControl (Input.mousePosition);
 				}
+				Released = BTouchCount == 0;
 		if (Input.GetKey (KeyCode.UpArrow)) {
 			accelG = true; print ("SpaceGotPressed");
 		}

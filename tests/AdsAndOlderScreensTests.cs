@@ -58,7 +58,7 @@ public class AdsAndOlderScreensTests
 		gameConfigs.buyPro();
 		gameConfigs.promoUs();
 		gameConfigs.promoUs();
-		Assert.Equal(2, game.Count("[OpenURL] market://details?id=com.daldalor.zombiesareback"));
+		Assert.Equal(2, game.Count("[OpenURL] market://details?id=com.daldalor.hilltransporter3d"));
 		Assert.Equal(1, game.Count("[OpenURL] " + LoadXML.imgLinkTo));
 	}
 
@@ -100,6 +100,12 @@ public class AdsAndOlderScreensTests
 		Assert.True(Game.OnScreen("home") && Game.OnScreen("storebtn"));
 		game.Do("tap prev", "wait 1");
 		Assert.Equal(-30, Game.Obj("Bikes").transform.position.x);
+		game.Do("tap nxt", "wait 1", "tap nxt", "tap prev", "tap prev", "wait 1");
+		Assert.Equal(-30, Game.Obj("Bikes").transform.position.x);
+		game.Load("SelectCar");
+		Assert.Equal(-30, Game.Obj("Bikes").transform.position.x);
+		game.Do("tap prev", "wait 1", "tap prev", "wait 1");
+		Assert.Equal(0, Game.Obj("Bikes").transform.position.x);
 		game.Do("tap storebtn", "wait 0.1");
 		Assert.Equal("Store", game.Scene);
 		new Game("SelectCar").Do("wait 1", "tap home", "wait 0.1");
@@ -109,7 +115,9 @@ public class AdsAndOlderScreensTests
 	[Fact]
 	public void TouchDragTurnsTheWheelOfTheAlternativeControls()
 	{
-		Game game = new Game("Controls").Do("down 500 304", "move 448 356");
+		Game game = new Game("Controls").Do("wait 0.1");
+		Assert.Single(GUI.drawn, d => d.rect.Equals(new Rect(384, 240, 128, 128)));
+		game.Do("down 500 304", "move 448 356");
 		Assert.Equal(-90, multi.angle, 1);
 		game.Do("up");
 		Assert.Equal(0.1f, multi.angle);

@@ -35,6 +35,7 @@ class Game
 		gameConfigs.rateClcikedOnce = gameConfigs.promoteClickOnce = false;
 		gameConfigs.resetAll();
 		multi.angle = steering.angle = 0;
+		SelectCar.clickCount = 0;
 		host = new Host(scene);
 	}
 

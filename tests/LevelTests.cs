@@ -179,6 +179,9 @@ public class LevelTests
 		game.Do("tap startBtn", "tap pause", "tap Btn_Home", "wait 0.1");
 		Assert.Equal("MenuScene", game.Scene);
 		Assert.Equal(1, Time.timeScale);
+		AudioListener.volume = 0;
+		game.Load("LEVEL1").Do("tap startBtn", "tap pause", "wait 0.1", "tap Btn_Sound");
+		Assert.Equal(1, AudioListener.volume);
 	}
 
 	[Fact]

@@ -37,6 +37,7 @@ public class StartAndMenuTests
 		Assert.Contains("[OpenURL] " + LoadXML.imgLinkTo, game.Printed);
 		game.Do("tap 1195 765", "wait 0.1");
 		Assert.Equal("MenuScene", game.Scene);
+		Assert.Equal(1, game.Count("[OpenURL]"));
 	}
 
 	[Fact]
@@ -64,6 +65,9 @@ public class StartAndMenuTests
 		game.Do("tap Btn_Home_Set", "wait 2");
 		Assert.True(Game.OnScreen("Btn_Play"));
 		Assert.False(Game.OnScreen("Btn_Home_Set"));
+		AudioListener.volume = 0;
+		game.Load("MenuScene").Do("wait 2", "tap Btn_Set", "wait 1", "tap Btn_Sound_Set");
+		Assert.Equal(1, AudioListener.volume);
 	}
 
 	[Fact]
@@ -125,7 +129,9 @@ public class StartAndMenuTests
 		Game game = new Game();
 		PlayerPrefs.SetInt(gameEnum.LevelsUnlocked, 2);
 		PlayerPrefs.SetString(gameEnum.Truck2UnLocked, "true");
-		game.Do("wait 5", "tap Btn_Play", "wait 2", "tap LevelSel3", "wait 1");
+		game.Do("wait 5", "tap Btn_Play", "wait 2", "down 100 600", "move 310 430", "up");
+		Assert.DoesNotContain("Selecting Level 1", game.Printed);
+		game.Do("tap LevelSel3", "wait 1");
 		Assert.False(Game.OnScreen("Btn_NextTs"));
 		game.Do("tap LevelSel2", "wait 1", "tap Btn_NextTs", "wait 0.5", "tap Truck2", "wait 0.1");
 		Assert.Contains("[scene] Loading loaded", game.Printed);

@@ -89,6 +89,7 @@ namespace UnityEngine
 	{
 		public Vector2 position;
 		public TouchPhase phase;
+		public int fingerId;
 	}
 
 	public enum KeyCode { UpArrow, DownArrow, Escape }
